@@ -1,0 +1,18 @@
+/*
+ * Reasons a Chartboost ad impression can fail, each with an explicit integer code; no member has
+ * the value 7.
+ */
+namespace ChartboostSDK {
+	public enum CBImpressionError : int {
+		Internal = 0,
+		InternetUnavailable = 1,
+		TooManyConnections = 2,
+		WrongOrientation = 3,
+		FirstSessionInterstitialsDisabled = 4,
+		NetworkFailure = 5,
+		NoAdFound = 6,
+		ImpressionAlreadyVisible = 8,
+		NoHostActivity = 9,
+		UserCancellation = 10,
+	}
+}

@@ -1,0 +1,10 @@
+/*
+ * Gender values defined for the Google Mobile Ads API, with Unknown as the zero default.
+ */
+namespace GoogleMobileAds.Api {
+	public enum Gender {
+		Unknown = 0,
+		Male = 1,
+		Female = 2,
+	}
+}

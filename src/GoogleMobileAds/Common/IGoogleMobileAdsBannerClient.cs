@@ -1,0 +1,15 @@
+/*
+ * Contract for a banner ad client: create it with a unit ID, size and position, load a request,
+ * then show, hide or destroy it.
+ */
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common {
+	internal interface IGoogleMobileAdsBannerClient {
+		void CreateBannerView(string adUnitId, AdSize adSize, AdPosition position);
+		void LoadAd(AdRequest request);
+		void ShowBannerView();
+		void HideBannerView();
+		void DestroyBannerView();
+	}
+}

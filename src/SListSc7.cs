@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class SListSc7: MonoBehaviour 
+{
+	public GameObject bigCheckList,sceneObj1,sceneObj2,sceneObj3,sceneObj4;
+	private Animator bigcheckList;
+
+	void Start () 
+	{
+		 bigcheckList = bigCheckList.GetComponent<Animator> ();					
+	}
+	
+	void Update () 
+	{
+	    if (Utility.isClicked_2D(this.collider2D))
+		         {
+					if (AppController.isSound) 
+                   {
+						 SoundPoolInit.activity.Call<int>("playSound", new object[] { 0, false}); 
+				   }
+					bigcheckList.SetBool ("ListAnimBool", true);
+					bigcheckList.SetBool ("AnimBack", false);
+					sceneObj1.collider2D.enabled = false;
+					sceneObj2.collider2D.enabled = false;
+					sceneObj3.collider2D.enabled = false;
+					sceneObj4.collider2D.enabled = false;
+		         }
+	}
+}

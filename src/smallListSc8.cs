@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class smallListSc8 : MonoBehaviour 
+{
+	public GameObject bigCheckList,sceneObj1,sceneObj2,sceneObj3,sceneObj4,sceneObj5;
+	private Animator bigcheckList;
+	
+	void Start () 
+	{
+		bigcheckList = bigCheckList.GetComponent<Animator> ();				
+	}
+	
+	void Update () 
+	{
+		if (Utility.isClicked_2D(this.collider2D)) 
+		        {
+					if(AppController.isSound)
+                   {
+ 						 SoundPoolInit.activity.Call<int>("playSound", new object[] { 0, false}); 
+				   }					
+					bigcheckList.SetBool ("BigListAppear", true);
+					bigcheckList.SetBool ("BigListDisAppears", false);
+					sceneObj1.collider2D.enabled = false;
+					sceneObj2.collider2D.enabled = false;
+					sceneObj3.collider2D.enabled = false;
+					sceneObj4.collider2D.enabled = false;
+					sceneObj5.collider2D.enabled = false;
+		         }
+    }            
+}
