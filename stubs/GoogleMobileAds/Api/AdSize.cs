@@ -1,0 +1,8 @@
+/*
+ * Stand-in for the Google Mobile Ads plug-in's banner size type, which is not part of this project.
+ * It is empty: the client interfaces name it, and nothing calls them.
+ */
+namespace GoogleMobileAds.Api {
+	public class AdSize {
+	}
+}
