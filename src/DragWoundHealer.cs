@@ -60,12 +60,12 @@ public class DragWoundHealer : MonoBehaviour
             if (cotonBud.collider2D.bounds.Intersects(wound1.collider2D.bounds) && alpha.a > 0)
             {
 
-                alpha.a -= Time.fixedDeltaTime;
+                alpha.a -= Time.deltaTime;
                 wound1Sprite.color = alpha;
             }
             if (cotonBud.collider2D.bounds.Intersects(wound2.collider2D.bounds) && beta.a > 0)
             {
-                beta.a -= Time.fixedDeltaTime;
+                beta.a -= Time.deltaTime;
 
                 wound2Sprite.color = beta;
 
@@ -82,8 +82,7 @@ public class DragWoundHealer : MonoBehaviour
         if (Utility.getTouched_Phase2D(0) == TouchPhase.Ended && detected == true)
         {
             detected = false;
-            arrow2.SetActive(false);
-            arrow.SetActive(false);
+            arrow2.renderer.enabled = false;
             arrowSprite.renderer.enabled = false;
             transform.position = initialPosition;
         }

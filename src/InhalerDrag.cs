@@ -39,6 +39,7 @@ public class InhalerDrag : MonoBehaviour {
 							gameObject.renderer.enabled = false;
 							inhalerRenderer.renderer.enabled = true;
 							clockAnim.SetBool ("TimeCheck", true);
+							gameObject.collider2D.enabled = false;
 					}
 			}
 			if (Utility.getTouched_Phase2D (0) == TouchPhase.Ended) 

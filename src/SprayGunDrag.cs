@@ -56,7 +56,7 @@ public class SprayGunDrag : MonoBehaviour {
 					{
 						 if(alpha.a>0.0f)
 						 		{
-							   alpha.a -= Time.fixedDeltaTime;
+							   alpha.a -= Time.deltaTime;
 								dirtMark2Renderer.color=alpha;
 						 		}				
 							 if(alpha.a<=0.0f)
@@ -68,7 +68,7 @@ public class SprayGunDrag : MonoBehaviour {
 					{
 						if(beta.a>0.0f)
 						{
-							beta.a -= Time.fixedDeltaTime;
+							beta.a -= Time.deltaTime;
 							dirtMark1Renderer.color=beta;
 						}	
 						if(beta.a<=0.0f)
@@ -80,7 +80,7 @@ public class SprayGunDrag : MonoBehaviour {
 					{
 						if(gama.a>0.0f)
 						{
-							gama.a -= Time.fixedDeltaTime;
+							gama.a -= Time.deltaTime;
 							dirtSpotRenderer.color=gama;
 						}
 						if(gama.a<=0.0f)

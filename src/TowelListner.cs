@@ -12,12 +12,12 @@ public class TowelListner : MonoBehaviour {
 		void  Awake (){
 			liquidRenderer = liquidWaste.GetComponent<SpriteRenderer>();
 			// The fade lowers this copy's alpha and writes it back. For example, with a
-			// fixedDeltaTime of 0.02, an opaque spill disappears after 50 overlapping calls.
+			// deltaTime of 0.02, an opaque spill disappears after 50 overlapping calls.
 			liquidColor =new Color(liquidRenderer.color.r,liquidRenderer.color.g,liquidRenderer.color.b,liquidRenderer.color.a);
 		}
 		void MessageRecieved1(){
 		if (itemToDrag.collider2D.bounds.Intersects(liquidWaste.collider2D.bounds) && liquidColor.a>0){
-			liquidColor.a -= Time.fixedDeltaTime;
+			liquidColor.a -= Time.deltaTime;
 			liquidRenderer.color=liquidColor;
 			}
 			// This check sits outside the overlap test, so a spill whose alpha has reached zero is

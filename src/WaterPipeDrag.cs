@@ -54,7 +54,7 @@ public class WaterPipeDrag : MonoBehaviour {
 					{
 						 if(alpha.a>0.0f)
 						 		{
-							   alpha.a -= Time.fixedDeltaTime;
+							   alpha.a -= Time.deltaTime;
 								coatLayerRenderer.color=alpha;
 						 		}				
 							 if(alpha.a<=0.0f)
@@ -66,7 +66,7 @@ public class WaterPipeDrag : MonoBehaviour {
 					{
 						if(beta.a>0.0f)
 						{
-							beta.a -= Time.fixedDeltaTime;
+							beta.a -= Time.deltaTime;
 							lightBloodMark1Renderer.color=beta;
 						}	
 						if(beta.a<=0.0f)
@@ -78,7 +78,7 @@ public class WaterPipeDrag : MonoBehaviour {
 					{
 						if(gama.a>0.0f)
 						{
-							gama.a -= Time.fixedDeltaTime;
+							gama.a -= Time.deltaTime;
 							lightBloodMark2Renderer.color=gama;
 						}
 						if(gama.a<=0.0f)
@@ -90,7 +90,7 @@ public class WaterPipeDrag : MonoBehaviour {
 					{
 						if(omega.a>0.0f)
 						{
-							omega.a -= Time.fixedDeltaTime;
+							omega.a -= Time.deltaTime;
 							lightBloodMark3Renderer.color=omega;
 						}
 						if(omega.a<=0.0f)

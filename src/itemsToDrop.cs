@@ -73,9 +73,9 @@ public class itemsToDrop : MonoBehaviour {
 				gameObject.transform.parent = null ;
 				gameObject.SetActive(false);
 				AppController.dropableItemPicked = false;
+				hand.collider2D.enabled = true;
 				}
 			}
-			hand.collider2D.enabled = true;
 		}
 	}
 }
