@@ -9,7 +9,7 @@ public class DragWoundHealer : MonoBehaviour
     bool detected;
     Vector3 initialPosition;
     SpriteRenderer wound1Sprite, wound2Sprite, arrowSprite;
-    Color alpha, beta;
+    Color wound1Color, wound2Color;
 
 
     // Use this for initialization
@@ -20,8 +20,8 @@ public class DragWoundHealer : MonoBehaviour
         wound1Sprite = wound1.GetComponent<SpriteRenderer>();
         wound2Sprite = wound2.GetComponent<SpriteRenderer>();
         arrowSprite = arrow.GetComponent<SpriteRenderer>();
-        alpha = new Color(wound1Sprite.color.r, wound1Sprite.color.g, wound1Sprite.color.b, wound1Sprite.color.a);
-        beta = new Color(wound2Sprite.color.r, wound2Sprite.color.g, wound2Sprite.color.b, wound2Sprite.color.a);
+        wound1Color = new Color(wound1Sprite.color.r, wound1Sprite.color.g, wound1Sprite.color.b, wound1Sprite.color.a);
+        wound2Color = new Color(wound2Sprite.color.r, wound2Sprite.color.g, wound2Sprite.color.b, wound2Sprite.color.a);
 
 
     }
@@ -47,30 +47,30 @@ public class DragWoundHealer : MonoBehaviour
 
             transform.position = new Vector3(Utility.getPositionVector2().x + offset.x, Utility.getPositionVector2().y + offset.y, transform.position.z);
 
-            if (beta.a <= 0)
+            if (wound2Color.a <= 0)
             {
                 arrow.SetActive(false);
 
             }
-            if (alpha.a <= 0)
+            if (wound1Color.a <= 0)
             {
                 arrow2.SetActive(false);
 
             }
-            if (cotonBud.collider2D.bounds.Intersects(wound1.collider2D.bounds) && alpha.a > 0)
+            if (cotonBud.collider2D.bounds.Intersects(wound1.collider2D.bounds) && wound1Color.a > 0)
             {
 
-                alpha.a -= Time.deltaTime;
-                wound1Sprite.color = alpha;
+                wound1Color.a -= Time.deltaTime;
+                wound1Sprite.color = wound1Color;
             }
-            if (cotonBud.collider2D.bounds.Intersects(wound2.collider2D.bounds) && beta.a > 0)
+            if (cotonBud.collider2D.bounds.Intersects(wound2.collider2D.bounds) && wound2Color.a > 0)
             {
-                beta.a -= Time.deltaTime;
+                wound2Color.a -= Time.deltaTime;
 
-                wound2Sprite.color = beta;
+                wound2Sprite.color = wound2Color;
 
             }
-            if (alpha.a <= 0 && beta.a <= 0)
+            if (wound1Color.a <= 0 && wound2Color.a <= 0)
             {
                 biglistMark.SetActive(true);
                 smallListMark.SetActive(true);

@@ -7,7 +7,7 @@ public class SprayGunDrag : MonoBehaviour {
 	private Vector3 initialPosition;
 	private Vector2 offset;
 	private SpriteRenderer dirtMark2Renderer,dirtMark1Renderer,dirtSpotRenderer;
-	private Color alpha,beta,gama;
+	private Color dirtMark2Color,dirtMark1Color,dirtSpotColor;
 	private bool colorDone1;
 	private bool colorDone2;
 	private bool colorDone3;
@@ -21,9 +21,9 @@ public class SprayGunDrag : MonoBehaviour {
 		dirtMark2Renderer= dirtMark2.GetComponent<SpriteRenderer>();
 		dirtMark1Renderer= dirtMark1.GetComponent<SpriteRenderer>();
 		dirtSpotRenderer = dirtSpot.GetComponent<SpriteRenderer>();
-		alpha =new Color(dirtMark2Renderer.color.r,dirtMark2Renderer.color.g,dirtMark2Renderer.color.b,dirtMark2Renderer.color.a);
-		beta=new Color(dirtMark1Renderer.color.r,dirtMark1Renderer.color.g,dirtMark1Renderer.color.b,dirtMark1Renderer.color.a);
-		gama=new Color(dirtSpotRenderer.color.r,dirtSpotRenderer.color.g,dirtSpotRenderer.color.b,dirtSpotRenderer.color.a);
+		dirtMark2Color =new Color(dirtMark2Renderer.color.r,dirtMark2Renderer.color.g,dirtMark2Renderer.color.b,dirtMark2Renderer.color.a);
+		dirtMark1Color=new Color(dirtMark1Renderer.color.r,dirtMark1Renderer.color.g,dirtMark1Renderer.color.b,dirtMark1Renderer.color.a);
+		dirtSpotColor=new Color(dirtSpotRenderer.color.r,dirtSpotRenderer.color.g,dirtSpotRenderer.color.b,dirtSpotRenderer.color.a);
 	}
 	void Start () 
 	{
@@ -54,41 +54,41 @@ public class SprayGunDrag : MonoBehaviour {
 					transform.position = new Vector3 (Utility.getPositionVector2().x + offset.x, Utility.getPositionVector2().y + offset.y, transform.position.z);
 					if (gameObject.collider2D.bounds.Intersects (dirtMark2.collider2D.bounds)) 
 					{
-						 if(alpha.a>0.0f)
+						 if(dirtMark2Color.a>0.0f)
 						 		{
-							   alpha.a -= Time.deltaTime;
-								dirtMark2Renderer.color=alpha;
+							   dirtMark2Color.a -= Time.deltaTime;
+								dirtMark2Renderer.color=dirtMark2Color;
 						 		}				
-							 if(alpha.a<=0.0f)
+							 if(dirtMark2Color.a<=0.0f)
 							 	  {
 								    colorDone1 =true;
 							 	  }
 					}
 					if (gameObject.collider2D.bounds.Intersects (dirtMark1.collider2D.bounds)) 
 					{
-						if(beta.a>0.0f)
+						if(dirtMark1Color.a>0.0f)
 						{
-							beta.a -= Time.deltaTime;
-							dirtMark1Renderer.color=beta;
+							dirtMark1Color.a -= Time.deltaTime;
+							dirtMark1Renderer.color=dirtMark1Color;
 						}	
-						if(beta.a<=0.0f)
+						if(dirtMark1Color.a<=0.0f)
 						{
 						     colorDone2=true;
 						}
 					}
 					if (gameObject.collider2D.bounds.Intersects (dirtSpot.collider2D.bounds)) 
 					{
-						if(gama.a>0.0f)
+						if(dirtSpotColor.a>0.0f)
 						{
-							gama.a -= Time.deltaTime;
-							dirtSpotRenderer.color=gama;
+							dirtSpotColor.a -= Time.deltaTime;
+							dirtSpotRenderer.color=dirtSpotColor;
 						}
-						if(gama.a<=0.0f)
+						if(dirtSpotColor.a<=0.0f)
 						{
 							colorDone3=true;
 						}
 					}
-					if(alpha.a<=0.0f && beta.a<=0.0f && gama.a<=0.0f)
+					if(dirtMark2Color.a<=0.0f && dirtMark1Color.a<=0.0f && dirtSpotColor.a<=0.0f)
 				    {
 				      dirtSpot.SetActive(false);
 				      dirtMark1.SetActive(false);

@@ -7,7 +7,7 @@ public class WaterPipeDrag : MonoBehaviour {
 	private Vector3 initialPosition;
 	private Vector2 offset;
 	private SpriteRenderer coatLayerRenderer,lightBloodMark1Renderer,lightBloodMark2Renderer,lightBloodMark3Renderer;
-	private Color alpha,beta,gama,omega;
+	private Color coatLayerColor,lightBloodMark1Color,lightBloodMark2Color,lightBloodMark3Color;
 	private bool colorDone1;
 	private bool colorDone2;
 	private bool colorDone3;
@@ -20,10 +20,10 @@ public class WaterPipeDrag : MonoBehaviour {
 		lightBloodMark3Renderer = lightBloodMark3.GetComponent<SpriteRenderer>();
 		lightBloodMark2Renderer = lightBloodMark2.GetComponent<SpriteRenderer>();
 		lightBloodMark1Renderer = lightBloodMark1.GetComponent<SpriteRenderer>();
-		alpha =new Color(coatLayerRenderer.color.r,coatLayerRenderer.color.g,coatLayerRenderer.color.b,coatLayerRenderer.color.a);
-		beta=new Color(lightBloodMark1Renderer.color.r,lightBloodMark1Renderer.color.g,lightBloodMark1Renderer.color.b,lightBloodMark1Renderer.color.a);
-		gama=new Color(lightBloodMark2Renderer.color.r,lightBloodMark2Renderer.color.g,lightBloodMark2Renderer.color.b,lightBloodMark2Renderer.color.a);
-		omega=new Color(lightBloodMark3Renderer.color.r,lightBloodMark3Renderer.color.g,lightBloodMark3Renderer.color.b,lightBloodMark3Renderer.color.a);
+		coatLayerColor =new Color(coatLayerRenderer.color.r,coatLayerRenderer.color.g,coatLayerRenderer.color.b,coatLayerRenderer.color.a);
+		lightBloodMark1Color=new Color(lightBloodMark1Renderer.color.r,lightBloodMark1Renderer.color.g,lightBloodMark1Renderer.color.b,lightBloodMark1Renderer.color.a);
+		lightBloodMark2Color=new Color(lightBloodMark2Renderer.color.r,lightBloodMark2Renderer.color.g,lightBloodMark2Renderer.color.b,lightBloodMark2Renderer.color.a);
+		lightBloodMark3Color=new Color(lightBloodMark3Renderer.color.r,lightBloodMark3Renderer.color.g,lightBloodMark3Renderer.color.b,lightBloodMark3Renderer.color.a);
 	}
 	void Start () 
 	{
@@ -52,53 +52,53 @@ public class WaterPipeDrag : MonoBehaviour {
 					transform.position = new Vector3 (Utility.getPositionVector2().x + offset.x, Utility.getPositionVector2().y + offset.y, transform.position.z);
 					if (gameObject.collider2D.bounds.Intersects (coatLayer.collider2D.bounds)) 
 					{
-						 if(alpha.a>0.0f)
+						 if(coatLayerColor.a>0.0f)
 						 		{
-							   alpha.a -= Time.deltaTime;
-								coatLayerRenderer.color=alpha;
+							   coatLayerColor.a -= Time.deltaTime;
+								coatLayerRenderer.color=coatLayerColor;
 						 		}				
-							 if(alpha.a<=0.0f)
+							 if(coatLayerColor.a<=0.0f)
 							 	  {
 								    colorDone1 =true;
 							 	  }
 					}
 					if (gameObject.collider2D.bounds.Intersects (lightBloodMark1.collider2D.bounds)) 
 					{
-						if(beta.a>0.0f)
+						if(lightBloodMark1Color.a>0.0f)
 						{
-							beta.a -= Time.deltaTime;
-							lightBloodMark1Renderer.color=beta;
+							lightBloodMark1Color.a -= Time.deltaTime;
+							lightBloodMark1Renderer.color=lightBloodMark1Color;
 						}	
-						if(beta.a<=0.0f)
+						if(lightBloodMark1Color.a<=0.0f)
 						{
 						     colorDone2=true;
 						}
 					}
 					if (gameObject.collider2D.bounds.Intersects (lightBloodMark2.collider2D.bounds)) 
 					{
-						if(gama.a>0.0f)
+						if(lightBloodMark2Color.a>0.0f)
 						{
-							gama.a -= Time.deltaTime;
-							lightBloodMark2Renderer.color=gama;
+							lightBloodMark2Color.a -= Time.deltaTime;
+							lightBloodMark2Renderer.color=lightBloodMark2Color;
 						}
-						if(gama.a<=0.0f)
+						if(lightBloodMark2Color.a<=0.0f)
 						{
 							colorDone3=true;
 						}
 					}
 					if (gameObject.collider2D.bounds.Intersects (lightBloodMark3.collider2D.bounds)) 
 					{
-						if(omega.a>0.0f)
+						if(lightBloodMark3Color.a>0.0f)
 						{
-							omega.a -= Time.deltaTime;
-							lightBloodMark3Renderer.color=omega;
+							lightBloodMark3Color.a -= Time.deltaTime;
+							lightBloodMark3Renderer.color=lightBloodMark3Color;
 						}
-						if(omega.a<=0.0f)
+						if(lightBloodMark3Color.a<=0.0f)
 						{
 							colorDone4=true;
 						}
 					}
-					if(alpha.a<=0.0f && beta.a<=0.0f && gama.a<=0.0f && omega.a<=0.0f)
+					if(coatLayerColor.a<=0.0f && lightBloodMark1Color.a<=0.0f && lightBloodMark2Color.a<=0.0f && lightBloodMark3Color.a<=0.0f)
 					{
 				     	 coatLayer.SetActive(false);
 				     	 lightBloodMark1.SetActive(false);
