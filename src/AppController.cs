@@ -19,7 +19,7 @@ public class AppController : MonoBehaviour {
 	public static bool dropableEndPhase = false;
 	public static bool animbackward = false;
 	public static int currentLevel = 1;
-	public static bool endpahseEnabled = false;
+	public static bool endPhaseEnabled = false;
 	public static int  levelunlocked = 0;
 	public static bool isSound = false;
 	public static bool isMusic = true;

@@ -13,7 +13,7 @@ public class HearSythoScopDrag : MonoBehaviour {
     bool insideshelfItem = false;
     Vector3 initialPosition;
     Vector2 offset;
-    Animator currObj;
+    Animator linesAnimator;
     public GameObject sythoScopTop;
     public GameObject ringToDeactive;
     public GameObject heartBeatMonitor;
@@ -23,7 +23,7 @@ public class HearSythoScopDrag : MonoBehaviour {
 	void Start () 
     {
         initialPosition = transform.position;
-        currObj = linesanim.GetComponent<Animator>();
+        linesAnimator = linesanim.GetComponent<Animator>();
 	}
 	
 	// Update is called once per frame
@@ -54,7 +54,7 @@ public class HearSythoScopDrag : MonoBehaviour {
                     detected = false;
                     heartBeatMonitor.SetActive(true);
                     linesanim.SetActive(true);
-                    currObj.SetBool("lineAnim", true);
+                    linesAnimator.SetBool("lineAnim", true);
 
                                      
                 }

@@ -12,10 +12,10 @@ public class LoadLevel : MonoBehaviour {
 		}
 		// Use this for initialization
 		void Start () {
-						StartCoroutine( WaitAndPrint(5.0f) );	
+						StartCoroutine( WaitAndLoad(5.0f) );	
 				}
 
-		private IEnumerator WaitAndPrint(float waitTime) {
+		private IEnumerator WaitAndLoad(float waitTime) {
 						yield return new WaitForSeconds(waitTime);
 						Application.LoadLevel(1);
 				}

@@ -3,11 +3,11 @@ using UnityEngine;
 public class SListSc7: MonoBehaviour 
 {
 	public GameObject bigCheckList,sceneObj1,sceneObj2,sceneObj3,sceneObj4;
-	private Animator bigcheckList;
+	private Animator bigCheckListAnim;
 
 	void Start () 
 	{
-		 bigcheckList = bigCheckList.GetComponent<Animator> ();					
+		 bigCheckListAnim = bigCheckList.GetComponent<Animator> ();					
 	}
 	
 	void Update () 
@@ -18,8 +18,8 @@ public class SListSc7: MonoBehaviour
                    {
 						 SoundPoolInit.activity.Call<int>("playSound", new object[] { 0, false}); 
 				   }
-					bigcheckList.SetBool ("ListAnimBool", true);
-					bigcheckList.SetBool ("AnimBack", false);
+					bigCheckListAnim.SetBool ("ListAnimBool", true);
+					bigCheckListAnim.SetBool ("AnimBack", false);
 					sceneObj1.collider2D.enabled = false;
 					sceneObj2.collider2D.enabled = false;
 					sceneObj3.collider2D.enabled = false;

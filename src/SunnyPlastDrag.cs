@@ -6,16 +6,16 @@ public class SunnyPlastDrag : MonoBehaviour {
 	private bool detected, insideTableItem;
 	private Vector3 initialPosition;
 	private Vector2 offset;
-	private Animator saniPlastAnimator1, saniplastAnimator2;
+	private Animator saniPlastAnimator1, saniPlastAnimator2;
 	private SpriteRenderer saniPlastRenderer1,saniPlastRenderer2;
-	private bool sunyplastBool1;
-	private bool sunyplastBool2;
+	private bool sunnyPlastBool1;
+	private bool sunnyPlastBool2;
 	private Color alpha;
 
 	void Awake()
 	{
 		saniPlastAnimator1 = sunnyplast1.GetComponent<Animator>();
-		saniplastAnimator2 = sunnyplast2.GetComponent<Animator>();
+		saniPlastAnimator2 = sunnyplast2.GetComponent<Animator>();
 		saniPlastRenderer1 = sunnyplast1.GetComponent<SpriteRenderer>();
 		saniPlastRenderer2 = sunnyplast2.GetComponent<SpriteRenderer>();
 		initialPosition = transform.position;
@@ -43,7 +43,7 @@ public class SunnyPlastDrag : MonoBehaviour {
 			if (detected) 
 			{
 					transform.position = new Vector3 (Utility.getPositionVector2().x + offset.x, Utility.getPositionVector2().y + offset.y, transform.position.z);
-					if (gameObject.collider2D.bounds.Intersects (sunnyplast1.collider2D.bounds) && !sunyplastBool1) 
+					if (gameObject.collider2D.bounds.Intersects (sunnyplast1.collider2D.bounds) && !sunnyPlastBool1) 
 					{
 						saniPlastRenderer1.color = new Color(saniPlastRenderer1.color.r,saniPlastRenderer1.color.g,saniPlastRenderer1.color.b,1.0f);
 						gameObject.renderer.enabled = false;
@@ -51,19 +51,19 @@ public class SunnyPlastDrag : MonoBehaviour {
 						saniPlastAnimator1.SetTrigger("Click1");
 						WoundToDeactive1.SetActive(false);
 						detected = false;
-						sunyplastBool1 = true;	
+						sunnyPlastBool1 = true;	
 					}
-					if (gameObject.collider2D.bounds.Intersects (sunnyplast2.collider2D.bounds) && !sunyplastBool2) 
+					if (gameObject.collider2D.bounds.Intersects (sunnyplast2.collider2D.bounds) && !sunnyPlastBool2) 
 					 {
 						saniPlastRenderer2.color = new Color(saniPlastRenderer2.color.r,saniPlastRenderer2.color.g,saniPlastRenderer2.color.b,1.0f);
 						gameObject.renderer.enabled = false;						
 						insideTableItem = true;
-						saniplastAnimator2.SetTrigger("Click2");
+						saniPlastAnimator2.SetTrigger("Click2");
 						WoundToDeactive2.SetActive(false);
 						detected = false;
-						sunyplastBool2 = true;
+						sunnyPlastBool2 = true;
 					 }
-					if(sunyplastBool1 && sunyplastBool2)
+					if(sunnyPlastBool1 && sunnyPlastBool2)
 					{
 						checkMarkBig.SetActive(true);
 						checkMarkSmall.SetActive(true);
@@ -75,11 +75,11 @@ public class SunnyPlastDrag : MonoBehaviour {
 					insideTableItem = false;
 					transform.position = initialPosition;
 					gameObject.renderer.enabled = true;
-					if(!sunyplastBool2)
+					if(!sunnyPlastBool2)
 					{
 						saniPlastRenderer2.renderer.enabled =false;
 					}
-					if(!sunyplastBool1)
+					if(!sunnyPlastBool1)
 					{
 						saniPlastRenderer1.renderer.enabled =false;
 					}

@@ -5,8 +5,8 @@ public class SyrngDrag : MonoBehaviour
 
     bool detected, insideTableItem;
     Vector3 initialPosition;
-    Animator syrngeAnim;
-    SpriteRenderer syrngeAnimRenderer;
+    Animator syringeAnim;
+    SpriteRenderer injectionRenderer;
     Vector2 offset;
     public GameObject syrngeAnimObj;
     public GameObject injection;
@@ -15,8 +15,8 @@ public class SyrngDrag : MonoBehaviour
     void Start()
     {
 
-        syrngeAnimRenderer = injection.GetComponent<SpriteRenderer>();
-        syrngeAnim = syrngeAnimObj.GetComponent<Animator>();
+        injectionRenderer = injection.GetComponent<SpriteRenderer>();
+        syringeAnim = syrngeAnimObj.GetComponent<Animator>();
         initialPosition = transform.position;
     }
 
@@ -36,7 +36,7 @@ public class SyrngDrag : MonoBehaviour
                     Debug.Log("Inside");
                     detected = true;
                     offset = new Vector2(transform.position.x - Utility.getPositionVector2().x, transform.position.y - Utility.getPositionVector2().y);
-                    syrngeAnimRenderer.renderer.enabled = true;
+                    injectionRenderer.renderer.enabled = true;
                 }
             }
             if (detected == true)
@@ -47,7 +47,7 @@ public class SyrngDrag : MonoBehaviour
                 {
                     injection.renderer.enabled = true;
                     gameObject.renderer.enabled = false;
-                    syrngeAnim.SetTrigger("takeBlood");
+                    syringeAnim.SetTrigger("takeBlood");
                 }
             }
 

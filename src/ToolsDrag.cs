@@ -9,17 +9,17 @@ public class ToolsDrag : MonoBehaviour
     Vector3 initialPosition;
     Vector2 offset;
     Animator surgeonBodyAnim, arrowAnim;
-    SpriteRenderer empGameobj2;
+    SpriteRenderer toolInHandRenderer;
 
     // Use this for initialization
     void Start()
     {
         surgeonBodyAnim = surgeonBody.GetComponent<Animator>();
         arrowAnim = arrow.GetComponent<Animator>();
-        empGameobj2 = toolInHand.GetComponent<SpriteRenderer>();
+        toolInHandRenderer = toolInHand.GetComponent<SpriteRenderer>();
 
         initialPosition = transform.localPosition;
-        surgonAnimFunc.isAmin = false;
+        surgonAnimFunc.isAnim = false;
     }
 
     // Update is called once per frame
@@ -31,7 +31,7 @@ public class ToolsDrag : MonoBehaviour
             if (Utility.getTouched_Phase2D(0) == TouchPhase.Began)
             {
 
-                if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(Utility.getPositionVector2()) && !insideTableItem && !detected && !surgonAnimFunc.isAmin)
+                if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(Utility.getPositionVector2()) && !insideTableItem && !detected && !surgonAnimFunc.isAnim)
                 {
 
                     detected = true;
@@ -47,9 +47,9 @@ public class ToolsDrag : MonoBehaviour
                 transform.position = new Vector3(Utility.getPositionVector2().x + offset.x, Utility.getPositionVector2().y + offset.y, transform.position.z);
                 if (gameObject.collider2D.bounds.Intersects(toolInHand.collider2D.bounds) && !insideTableItem)
                 {
-                    if (empGameobj2.sprite == null)
+                    if (toolInHandRenderer.sprite == null)
                     {
-                        empGameobj2.sprite = toolsSprite;
+                        toolInHandRenderer.sprite = toolsSprite;
                     }
                     gameObject.renderer.enabled = false;
                     surgeonBodyAnim.SetBool("stopOpp", false);

@@ -7,10 +7,10 @@ public class bpApratus : MonoBehaviour
     Vector3 initialPosition;
     Vector2 offset;
     public GameObject arrow, bpApratusLine1;
-    Animator inj;
+    Animator bpApratusVesselAnim;
     public GameObject bpcough, bpApratusObj;
     public GameObject bpApratusVessel;
-    SpriteRenderer dragBpApratusAnim;
+    SpriteRenderer bpApratusVesselRenderer;
     SpriteRenderer bpApratusLine;
     SpriteRenderer draginjectionForAnim2;
     bool arrowAnim;
@@ -19,8 +19,8 @@ public class bpApratus : MonoBehaviour
     void Start()
     {
         initialPosition = transform.position;
-        inj = bpApratusVessel.GetComponent<Animator>();
-        dragBpApratusAnim = bpApratusVessel.GetComponent<SpriteRenderer>();
+        bpApratusVesselAnim = bpApratusVessel.GetComponent<Animator>();
+        bpApratusVesselRenderer = bpApratusVessel.GetComponent<SpriteRenderer>();
         bpApratusLine = bpApratusLine1.GetComponent<SpriteRenderer>();
     }
 
@@ -56,10 +56,10 @@ public class bpApratus : MonoBehaviour
                     arrow.renderer.enabled = false;
                     arrowAnim = true;
                     bpApratusVessel.SetActive(true);
-                    dragBpApratusAnim.renderer.enabled = true;
+                    bpApratusVesselRenderer.renderer.enabled = true;
                     bpApratusLine.renderer.enabled = false;
                     gameObject.renderer.enabled = false;
-                    inj.SetBool("BpPump", true);
+                    bpApratusVesselAnim.SetBool("BpPump", true);
 
 
                 }

@@ -13,9 +13,9 @@ public class itemsToDrop : MonoBehaviour {
 	public Sprite gripedhand,normalhand;
 	public static bool dropableItem = false;
 	Vector3 initialPosition;
-	Transform parnt;
+	Transform handTransform;
 	Vector3 initialPositionHand;
-	Transform parnt2;
+	Transform dustBinTransform;
 	bool insideHandGrip;
 	bool insidebasket;
 	SpriteRenderer handSprite;
@@ -25,8 +25,8 @@ public class itemsToDrop : MonoBehaviour {
 		initialPosition = transform.position;
 		initialPositionHand = hand.transform.position;
 		handSprite = hand.GetComponent<SpriteRenderer> ();
-		parnt = hand.transform;
-		parnt2 = dustBin.transform;
+		handTransform = hand.transform;
+		dustBinTransform = dustBin.transform;
 	}
 	
 	// Update is called once per frame
@@ -42,7 +42,7 @@ public class itemsToDrop : MonoBehaviour {
 			handSprite.sprite =	gripedhand;
 			transform.position = hand.transform.position;
 			gameObject.transform.localScale = new Vector3(1.4f,1.4f,1.4f);
-			gameObject.transform.parent = parnt;
+			gameObject.transform.parent = handTransform;
 			insideHandGrip = true;
 			AppController.dropableItemPicked = true;	
 		}
@@ -51,7 +51,7 @@ public class itemsToDrop : MonoBehaviour {
 			handSprite.sprite= normalhand;
 			hand.collider2D.enabled = false; 
 			gameObject.transform.localScale = new Vector3(0.6f,0.6f,0.6f);
-			gameObject.transform.parent = parnt2;
+			gameObject.transform.parent = dustBinTransform;
 			insidebasket = true;
 		}
 		

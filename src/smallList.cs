@@ -3,14 +3,14 @@ using UnityEngine;
 public class smallList : MonoBehaviour
 {
 
-    Animator bigcheckList;
+    Animator bigCheckListAnim;
     public GameObject bigCheckList, sceneObj1, sceneObj2, sceneObj3, sceneObj4, sceneObj5;
 
     // Use this for initialization
     void Start()
     {
 
-        bigcheckList = bigCheckList.GetComponent<Animator>();
+        bigCheckListAnim = bigCheckList.GetComponent<Animator>();
 
     }
 
@@ -26,8 +26,8 @@ public class smallList : MonoBehaviour
 
             }
 
-            bigcheckList.SetBool("ListAnimBool", true);
-            bigcheckList.SetBool("AnimBack", false);
+            bigCheckListAnim.SetBool("ListAnimBool", true);
+            bigCheckListAnim.SetBool("AnimBack", false);
             sceneObj1.collider2D.enabled = false;
             sceneObj2.collider2D.enabled = false;
             sceneObj3.collider2D.enabled = false;

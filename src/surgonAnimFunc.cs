@@ -5,7 +5,7 @@ public class surgonAnimFunc : MonoBehaviour
 
     public GameObject handtool;
     SpriteRenderer handtoolSprite;
-    public static bool isAmin = false;
+    public static bool isAnim = false;
     Animator gameObjAnim;
     // Use this for initialization
     void Start()
@@ -27,12 +27,12 @@ public class surgonAnimFunc : MonoBehaviour
     }
     void AnimStart()
     {
-        isAmin = true;
+        isAnim = true;
     }
 
     void AnimStop()
     {
-        isAmin = false;
+        isAnim = false;
     }
 
 
