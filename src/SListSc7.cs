@@ -16,7 +16,7 @@ public class SListSc7: MonoBehaviour
 		         {
 					if (AppController.isSound) 
                    {
-						 SoundPoolInit.activity.Call<int>("playSound", new object[] { 0, false}); 
+						 SoundPoolInit.activity.Call<int>("playSound", 0, false); 
 				   }
 					bigCheckListAnim.SetBool ("ListAnimBool", true);
 					bigCheckListAnim.SetBool ("AnimBack", false);

@@ -16,7 +16,7 @@ public class bigListS8: MonoBehaviour {
 		         {
 				   if (AppController.isSound)
                    {
-						 SoundPoolInit.activity.Call<int>("playSound", new object[] { 0, false}); 
+						 SoundPoolInit.activity.Call<int>("playSound", 0, false); 
 				   }
 					checklistReverseAnim.SetBool ("BigListDisAppears", true);
 					checklistReverseAnim.SetBool ("BigListAppear", false);
