@@ -9,7 +9,7 @@ public class DragBandage : MonoBehaviour
     Vector2 offset;
     bool detected;
     Vector3 initialPosition;
-    SpriteRenderer bandageForAnim, bandageTodrag, arrowForAnim;
+    SpriteRenderer bandageForAnimRenderer, bandageTodrag, arrowForAnim;
     Animator bandageAnim;
 
     // Use this for initialization
@@ -18,7 +18,7 @@ public class DragBandage : MonoBehaviour
 
         initialPosition = transform.position;
         bandageTodrag = GetComponent<SpriteRenderer>();
-        bandageForAnim = bandageForanim.GetComponent<SpriteRenderer>();
+        bandageForAnimRenderer = bandageForanim.GetComponent<SpriteRenderer>();
         arrowForAnim = arrow.GetComponent<SpriteRenderer>();
         bandageAnim = BandageanimObj.GetComponent<Animator>();
     }
@@ -36,7 +36,7 @@ public class DragBandage : MonoBehaviour
                 {
                     detected = true;
                     arrowForAnim.renderer.enabled = true;
-                    bandageForAnim.renderer.enabled = true;
+                    bandageForAnimRenderer.renderer.enabled = true;
                     offset = new Vector2(transform.position.x - Utility.getPositionVector2().x, transform.position.y - Utility.getPositionVector2().y);
                 }
             }
